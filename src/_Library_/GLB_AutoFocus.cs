@@ -86,7 +86,7 @@ namespace _Library_
             for (int i = 0; i < input.Count(); i++)
             {
                 float avg = 0;
-                for (int j = i - fillter_size; j < i + fillter_size; j++)
+                for (int j = i - fillter_size; j <= i + fillter_size; j++)
                 {
                     int v = Math.Abs(j);
                     if (v >= input.Count()) v = 2 * (input.Count() - 1) - v; //거울처럼 대칭으로 반사

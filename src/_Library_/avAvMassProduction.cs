@@ -1,4 +1,3 @@
-using AGauge;
 using System;
 using System.Drawing;
 using System.IO;
@@ -14,9 +13,6 @@ namespace _Library_
 {
     public partial class avMassProduction : Form
     {
-        private int sensorIndex;
-        private readonly string[] sensorResult;
-
         private void tmrPeriodic_Tick(object sender, EventArgs e)
         {
             lbDateTime.Text = string.Format("{0}", DateTime.Now.ToString("yyyy년 MM월 dd일\r\n(ddd)\n\rHH:mm:ss\r\n"));

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
-using _Library_._Components_._WINDOW_NAME_;
 using System.IO;
 using System.IO.Ports;
 using System.Diagnostics;

@@ -72,7 +72,7 @@ namespace _Library_
                 string[] fileNames = Directory.GetFiles(tgtCfgPath);
                 for (int i = 0; i < fileNames.Length; i++)
                 {
-                    string[] arr = fileNames[i].Split('\\');
+                    string[] arr = fileNames[i].Split(Path.DirectorySeparatorChar);
                     if (arr[arr.Length - 1].Contains(fileHead) == true &&
                         arr[arr.Length - 1].Contains(".xml"))
                     {
@@ -127,6 +127,7 @@ namespace _Library_
         #region For UI Status
         private static CMP_MachineStatus CMP_MACHINE_STS = null;
         public static void SET_DISP_STATUS_ON_UI(CMP_MachineStatus cmp) { CMP_MACHINE_STS = cmp; }
+        public static void SET_PATH_QUANTITY(string fileBaseQuantity, string pathOperationResult) { FILEBASE_QUANTITY = fileBaseQuantity; PATH_OPERATION_RESULT = pathOperationResult; }
         #endregion
 
         #region Target Data 
@@ -555,6 +556,104 @@ namespace _Library_
             string regItem = string.Empty;
             int qty = 0;
 
+            switch (target)
+            {
+                case Count_Target.LOAD:
+                    switch (order)
+                    {
+                        case Count_Order.INC:
+                            CNT_TARGET_LOAD++;
+                            break;
+                        case Count_Order.DEC:
+                            CNT_TARGET_LOAD--;
+                            break;
+                        case Count_Order.CLEAR:
+                            CNT_TARGET_LOAD = 0;
+                            break;
+                        case Count_Order.NONE:
+                            return CNT_TARGET_LOAD;
+                    }
+                    qty = CNT_TARGET_LOAD;
+                    regItem = "int_TargetCnt_Load";
+                    break;
+
+                case Count_Target.GOOD:
+                    switch (order)
+                    {
+                        case Count_Order.INC:
+                            CNT_TARGET_GOOD++;
+                            break;
+                        case Count_Order.DEC:
+                            CNT_TARGET_GOOD--;
+                            break;
+                        case Count_Order.CLEAR:
+                            CNT_TARGET_GOOD = 0;
+                            break;
+                        case Count_Order.NONE:
+                            return CNT_TARGET_GOOD;
+                    }
+                    qty = CNT_TARGET_GOOD;
+                    regItem = "int_TargetCnt_Good";
+                    break;
+
+                case Count_Target.REJECT:
+                    switch (order)
+                    {
+                        case Count_Order.INC:
+                            CNT_TARGET_REJECT++;
+                            break;
+                        case Count_Order.DEC:
+                            CNT_TARGET_REJECT--;
+                            break;
+                        case Count_Order.CLEAR:
+                            CNT_TARGET_REJECT = 0;
+                            break;
+                        case Count_Order.NONE:
+                            return CNT_TARGET_REJECT;
+                    }
+                    qty = CNT_TARGET_REJECT;
+                    regItem = "int_TargetCnt_Reject";
+                    break;
+
+                case Count_Target.REJECT_SPECIAL:
+                    switch (order)
+                    {
+                        case Count_Order.INC:
+                            CNT_TARGET_REJECT_SPECIAL++;
+                            break;
+                        case Count_Order.DEC:
+                            CNT_TARGET_REJECT_SPECIAL--;
+                            break;
+                        case Count_Order.CLEAR:
+                            CNT_TARGET_REJECT_SPECIAL = 0;
+                            break;
+                        case Count_Order.NONE:
+                            return CNT_TARGET_REJECT_SPECIAL;
+                    }
+                    qty = CNT_TARGET_REJECT_SPECIAL;
+                    regItem = "int_TargetCnt_Reject_Special";
+                    break;
+
+                case Count_Target.CAVITY:
+                    switch (order)
+                    {
+                        case Count_Order.INC:
+                            CNT_TARGET_CAVITY++;
+                            break;
+                        case Count_Order.DEC:
+                            CNT_TARGET_CAVITY--;
+                            break;
+                        case Count_Order.CLEAR:
+                            CNT_TARGET_CAVITY = 0;
+                            break;
+                        case Count_Order.NONE:
+                            return CNT_TARGET_CAVITY;
+                    }
+                    qty = CNT_TARGET_CAVITY;
+                    regItem = "int_TargetCnt_Cavity";
+                    break;
+            }
+
             GLB_Registry.SET_VALUE(regItem, qty.ToString());
 
             return qty;
@@ -583,7 +682,7 @@ namespace _Library_
             string dateTime = GLB_Time.Get_StringFormat(DateTime.Now);
             FileInfo finfo = new FileInfo { sPath = PATH_OPERATION_RESULT, sName = dateTime, sExtension = ".xml" };
 
-            string destFileName = string.Format("{0}\\{1}.xml", PATH_OPERATION_RESULT, dateTime);
+            string destFileName = Path.Combine(PATH_OPERATION_RESULT, dateTime + ".xml");
             File.Copy(FILEBASE_QUANTITY, destFileName);
 
             GLB_XML xml = new GLB_XML(finfo, "QuantitySummary_BeforeClearing");
@@ -1024,6 +1123,13 @@ namespace _Library_
             {
                 bool rButtom = true, rLeft = true, rRight = true, rTop = true, rInter = true, rAnother = true;
 
+                if (dic_InspectResult.Keys.Contains(WSI_InspectSubject.BOTTOM)) rButtom = dic_InspectResult[WSI_InspectSubject.BOTTOM];
+                if (dic_InspectResult.Keys.Contains(WSI_InspectSubject.LEFT)) rLeft = dic_InspectResult[WSI_InspectSubject.LEFT];
+                if (dic_InspectResult.Keys.Contains(WSI_InspectSubject.RIGHT)) rRight = dic_InspectResult[WSI_InspectSubject.RIGHT];
+                if (dic_InspectResult.Keys.Contains(WSI_InspectSubject.TOP)) rTop = dic_InspectResult[WSI_InspectSubject.TOP];
+                if (bTreatInterAsPass == false && dic_InspectResult.Keys.Contains(WSI_InspectSubject.INTER)) rInter = dic_InspectResult[WSI_InspectSubject.INTER];
+                if (bWithAnother == true && dic_InspectResult.Keys.Contains(WSI_InspectSubject.ANOTHER)) rAnother = dic_InspectResult[WSI_InspectSubject.ANOTHER];
+
                 return rButtom && rLeft && rRight && rTop && rAnother && rInter;
             }
             public string GetString_DInfo_Result(bool bExceptPass = true)
@@ -1032,11 +1138,20 @@ namespace _Library_
             }
             public string GetString_VD_Result(bool bExceptPass = true)
             {
-                return string.Empty;
+                List<string> lst = new List<string>();
+                foreach (var item in dic_InspectResult.OrderBy(x => x.Key))
+                {
+                    if (bExceptPass == true && item.Value == true) continue;
+                    lst.Add(string.Format("{0}:{1}", item.Key, item.Value ? "PASS" : "FAIL"));
+                }
+                return GLB_FNC.CombWith(enSplit.COMMA, lst.ToArray());
             }
             public void PrintLog()
             {
                 GLB_LOG.WRITE_LOG(GLB_LOG.LogName.INSPECT_RESULT, "------------------------------------------------------------", false);
+                GLB_LOG.WRITE_LOG(GLB_LOG.LogName.INSPECT_RESULT, string.Format("TargetID: {0}, MagzID: {1}, TrayID: {2} -> {3}", TargetID_Load, MagzID_Load, TrayID_Load, TrayID_Unload), false);
+                GLB_LOG.WRITE_LOG(GLB_LOG.LogName.INSPECT_RESULT, string.Format("Index: X{0}_Y{1} -> X{2}_Y{3}", nLoader_idx_X, nLoader_idx_Y, nUnloader_idx_X, nUnloader_idx_Y), false);
+                GLB_LOG.WRITE_LOG(GLB_LOG.LogName.INSPECT_RESULT, string.Format("Result: {0}, {1}", Get_ResultAll(true, false), GetString_VD_Result(false)), false);
             }
             public object Clone()
             {
@@ -1071,7 +1186,7 @@ namespace _Library_
                 {
                     if (fileNames[i].Contains(".xml") == false) continue;
 
-                    fileNames[i] = fileNames[i].Replace(pathUser + @"\", "");
+                    fileNames[i] = fileNames[i].Replace(pathUser + Path.DirectorySeparatorChar, "");
                     fileNames[i] = fileNames[i].Replace(".xml", "");
                     lst_Users.Add(fileNames[i]);
                 }

@@ -206,7 +206,7 @@ namespace _Library_
                 else if (cmd.ToUpper().StartsWith("LPC_"))
                 {
                     button_no = int.Parse(cmd.Substring(4));
-                    if (frmUart != null) frmUart.WriteUart(string.Format("led {0} {1}\r\n", button_no, "0"));
+                    if (frmUart != null) frmUart.WriteUart(string.Format("led {0} {1}\r\n", button_no + lpc_valve_offset, "0"));
                 }
                 else if (cmd.ToUpper().StartsWith("PUMP_00_"))
                 {

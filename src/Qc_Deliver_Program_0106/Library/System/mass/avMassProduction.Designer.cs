@@ -1185,7 +1185,7 @@ namespace _Library_
             // 
             // btnSerial_0
             // 
-            this.btnSerial_0.BackgroundImage = global::_Library_.Properties.Resources.RS232;
+            this.btnSerial_0.BackgroundImage = global::_Library_.Properties.ResourceLib.RS232;
             this.btnSerial_0.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSerial_0.Font = new System.Drawing.Font("Segoe UI Symbol", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSerial_0.Location = new System.Drawing.Point(370, 668);
@@ -1221,7 +1221,7 @@ namespace _Library_
             // 
             // btnSdCard
             // 
-            this.btnSdCard.BackgroundImage = global::_Library_.Properties.Resources.GrayCard;
+            this.btnSdCard.BackgroundImage = global::_Library_.Properties.ResourceLib.GrayCard;
             this.btnSdCard.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSdCard.Font = new System.Drawing.Font("Segoe UI Symbol", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSdCard.Location = new System.Drawing.Point(26, 661);
@@ -1234,7 +1234,7 @@ namespace _Library_
             // 
             // btnRtc
             // 
-            this.btnRtc.BackgroundImage = global::_Library_.Properties.Resources.RTC;
+            this.btnRtc.BackgroundImage = global::_Library_.Properties.ResourceLib.RTC;
             this.btnRtc.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnRtc.Font = new System.Drawing.Font("Segoe UI Symbol", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnRtc.Location = new System.Drawing.Point(136, 661);
@@ -1247,7 +1247,7 @@ namespace _Library_
             // 
             // btnEeprom
             // 
-            this.btnEeprom.BackgroundImage = global::_Library_.Properties.Resources.EEPROM;
+            this.btnEeprom.BackgroundImage = global::_Library_.Properties.ResourceLib.EEPROM;
             this.btnEeprom.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEeprom.Font = new System.Drawing.Font("Segoe UI Symbol", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnEeprom.Location = new System.Drawing.Point(246, 668);
@@ -1367,7 +1367,7 @@ namespace _Library_
             // 
             // btnResultFolder
             // 
-            this.btnResultFolder.BackgroundImage = global::_Library_.Properties.Resources.Folder;
+            this.btnResultFolder.BackgroundImage = global::_Library_.Properties.ResourceLib.Folder;
             this.btnResultFolder.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnResultFolder.FlatAppearance.BorderSize = 0;
             this.btnResultFolder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1594,7 +1594,7 @@ namespace _Library_
             // 
             // btnConsole
             // 
-            this.btnConsole.BackgroundImage = global::_Library_.Properties.Resources.RS232;
+            this.btnConsole.BackgroundImage = global::_Library_.Properties.ResourceLib.RS232;
             this.btnConsole.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnConsole.Font = new System.Drawing.Font("Segoe Print", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnConsole.Location = new System.Drawing.Point(158, 273);
@@ -1697,7 +1697,7 @@ namespace _Library_
             // 
             // btnStopFludics
             // 
-            this.btnStopFludics.BackgroundImage = global::_Library_.Properties.Resources.stop;
+            this.btnStopFludics.BackgroundImage = global::_Library_.Properties.ResourceLib.stop;
             this.btnStopFludics.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnStopFludics.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.btnStopFludics.FlatAppearance.BorderSize = 0;

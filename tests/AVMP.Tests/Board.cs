@@ -41,6 +41,9 @@ namespace AVMP.Tests
 
         public void Click(string name) { Ctl<Button>(name).PerformClick(); }
 
+        /// <summary>Clicks a button that the designer hides (all on/off, relays, stop): its own OnClick.</summary>
+        public void Press(string name) { UI.Protected(Ctl<Button>(name), "OnClick", EventArgs.Empty); }
+
         /// <summary>Waits until the board has received the command.</summary>
         public bool Sent(string cmd, int ms = 3000) { return UI.WaitFor(() => Board.CommandsSent().Contains(cmd), ms); }
 

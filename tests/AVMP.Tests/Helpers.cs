@@ -90,6 +90,7 @@ namespace AVMP.Tests
     {
         public readonly List<string> Texts = new List<string>();
         public DialogResult Answer = DialogResult.Yes;
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
 
         public Dialogs()
@@ -100,7 +101,8 @@ namespace AVMP.Tests
                 {
                     if (!(f is FRM_Notify_YesNo || f is FRM_Notify_MsgOnly) || !f.Visible) continue;
                     Texts.Add(f.Controls.OfType<Label>().First().Text);
-                    string button = f is FRM_Notify_MsgOnly ? "확인" : (Answer == DialogResult.Yes ? "예" : "아니오");
+                    DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : Answer;
+                    string button = f is FRM_Notify_MsgOnly ? "확인" : (answer == DialogResult.Yes ? "예" : "아니오");
                     f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
                 }
             };

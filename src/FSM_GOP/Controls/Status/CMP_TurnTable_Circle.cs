@@ -50,6 +50,7 @@ namespace _Library_
 
         private int cent_X_Pocket = 0;
         private int cent_Y_Pocket = 0;
+        private string last_Layout = string.Empty;
         #endregion
 
         #region Component Circle
@@ -375,7 +376,10 @@ namespace _Library_
             cent_X_Pocket = this.Width / 2 - len_Pocket_Radius / 2;
             cent_Y_Pocket = this.Height / 2 - len_Pocket_Radius / 2;
 
-            // 배치된 Pocket 클래스 제거 / 다시그리기...
+            // 배치된 Pocket 클래스 제거 / 다시그리기... (배치가 바뀐 경우만, 매번 다시 만들면 상태가 지워지고 Paint 가 반복됨)
+            string layout = string.Format("{0},{1},{2},{3},{4}", len_Table_Diameter, _Max_Pocket, IsSinglePicker, this.Width, this.Height);
+            if (layout == last_Layout) return;
+            last_Layout = layout;
             DrawTurnTable();
         }
 

@@ -39,7 +39,7 @@ namespace _Library_
 
             public static void DisplayStringOnListBox(ListBox lbx, string msg, int nMaxItem = 500)
             {
-                if (lbx.Items.Count > nMaxItem)
+                if (lbx.Items.Count >= nMaxItem)
                 {
                     lbx.Items.RemoveAt(0);
                 }

@@ -88,7 +88,7 @@ namespace AVMP.Tests
                 Assert.False(File.Exists(csv));
 
                 dlg.Answer = DialogResult.Yes;
-                UI.Get<OKNG_BUTTON>(w, "okng_Stirrer").SetResult(true);
+                UI.Get<OKNG_BUTTON>(w, "okng_Stirrer").Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();   // judged by eye
                 UI.Get<Button>(w, "btnSaveResult").PerformClick();
                 Assert.Equal("결과가 저장되었습니다.", dlg.Last);
                 string[] lines = File.ReadAllLines(csv);

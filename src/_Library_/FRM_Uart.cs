@@ -19,7 +19,6 @@ namespace _Library_
         private readonly StringBuilder rxMessage = new StringBuilder();
         private readonly object lockRx = new object();
         private readonly ConcurrentQueue<string> qDisplay = new ConcurrentQueue<string>();
-        private readonly Thread thr_Receive;
 
         private TextBox tbx_Console;
         private System.Windows.Forms.Timer tmr_Display;
@@ -28,7 +27,7 @@ namespace _Library_
         {
             InitializeComponent();
 
-            thr_Receive = new Thread(ThrReceive);
+            Thread thr_Receive = new Thread(ThrReceive);
             thr_Receive.IsBackground = true;
             thr_Receive.Start();
         }

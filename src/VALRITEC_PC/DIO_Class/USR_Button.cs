@@ -64,9 +64,6 @@ namespace _Library_
         #endregion
 
         #region User members
-        // 컨트롤 색깔 
-        Color color_Light, color_General, color_Dark;
-
         private string sTrayID = "";
         private string sMagzID = "";
         private string sIndexText = "";
@@ -94,27 +91,18 @@ namespace _Library_
             switch (_CmpUseFor)
             {
                 case CompPurpose.DIO:
-                    color_Light = PreFix.Colors.ORANGE_LIGHT();
-                    color_General = PreFix.Colors.ORANGE();
-                    color_Dark = PreFix.Colors.ORANGE_DARK();
+                    this.BackColor = PreFix.Colors.ORANGE_LIGHT();
                     break;
                 case CompPurpose.MOTION:
-                    color_Light = PreFix.Colors.PURPLE_LIGHT();
-                    color_General = PreFix.Colors.PURPLE();
-                    color_Dark = PreFix.Colors.ORANGE();
+                    this.BackColor = PreFix.Colors.PURPLE_LIGHT();
                     break;
                 case CompPurpose.REVIEW:
-                    color_Light = PreFix.Colors.GREEN_LIGHT();
-                    color_General = PreFix.Colors.GREEN();
-                    color_Dark = PreFix.Colors.GREEN_DARK();
+                    this.BackColor = PreFix.Colors.GREEN_LIGHT();
                     break;
                 default:    // NONE, TRAY, MAGZ, TURNTABLE
-                    color_Light = PreFix.Colors.BLUE_LIGHT1();
-                    color_General = PreFix.Colors.BLUE();
-                    color_Dark = PreFix.Colors.BLUE_DARK1();
+                    this.BackColor = PreFix.Colors.BLUE_LIGHT1();
                     break;
             }
-            this.BackColor = this.color_Light;
         }
 
         public void Set_Text(string txt)

@@ -36,7 +36,9 @@ namespace AVMP.Tests
                 Assert.Equal(new[] { "kim", "lee" }, UI.Get<ComboBox>(w, "cbTester").Items.Cast<string>());
                 Assert.Equal("S-1000A", UI.Get<ComboBox>(w, "cbModel").Text);
                 Assert.Equal(new[] { "Path 1", "Path 2" }, UI.Get<List<Button>>(w, "btnFluidics").Select(b => b.Text));
-                Assert.True(File.Exists(@"..\Config\AutoTest\Default.csv"));
+                Assert.Equal(new[] { "av_valve_on_time,2", "av_valve_off_time,2", "lpc_valve_on_time,2", "lpc_valve_off_time,2",
+                    "motor_start_speed,10", "motor_end_speed,50", "motor_speed_interval,10", "motor_test_time,5" },
+                    File.ReadAllLines(@"..\Config\AutoTest\Default.csv"));
                 Assert.Contains("Program Start: avMassProduction, Version: v1.6 - 2021.04.30", UI.Log("AVMP.log"));
                 w.Close();
             }

@@ -60,7 +60,7 @@ namespace _Library_
     /// </summary>
     public class PRM_List : PRM_Base<string>
     {
-        public List<string> lstItems { get; private set; }
+        private readonly List<string> lstItems;
 
         public PRM_List(string key, string description, List<string> items, string value) : base(key, description, value)
         {

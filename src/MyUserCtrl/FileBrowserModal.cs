@@ -24,7 +24,7 @@ namespace _Library_
         /// <returns></returns>
         public string GetFullName()
         {
-            if (sName.Equals("") || sExtension.Equals("")) return "NULL";
+            if (string.IsNullOrEmpty(sName) || string.IsNullOrEmpty(sExtension)) return "NULL";
             else return System.IO.Path.Combine(sPath, sName + sExtension);
         }
     }

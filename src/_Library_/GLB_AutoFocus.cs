@@ -236,8 +236,8 @@ namespace _Library_
                 {
                     float d_horizontal = image[j * _width + (i - 1)] - image[j * _width + (i + 1)];
                     float d_vertical = image[(j - 1) * _width + i] - image[(j + 1) * _width + i];
-                    if (d_horizontal < 3) d_horizontal = 0;
-                    if (d_vertical < 3) d_vertical = 0;
+                    if (Math.Abs(d_horizontal) < 3) d_horizontal = 0;
+                    if (Math.Abs(d_vertical) < 3) d_vertical = 0;
                     tmp += Math.Abs(d_horizontal) + Math.Abs(d_vertical);
                 }
             }
@@ -255,8 +255,8 @@ namespace _Library_
                     float tmp3 = (float)(image[j * _width + i + 2] + image[j * _width + i + 3] + image[(j + 1) * _width + i + 2] + image[(j + 1) * _width + i + 3]);
                     float d_horizontal = (tmp2 - tmp1) / 4;
                     float d_vertical = (tmp3 - tmp1) / 4;
-                    if (d_horizontal < 2) d_horizontal = 0;
-                    if (d_vertical < 2) d_vertical = 0;
+                    if (Math.Abs(d_horizontal) < 2) d_horizontal = 0;
+                    if (Math.Abs(d_vertical) < 2) d_vertical = 0;
                     tmp += (d_horizontal * d_horizontal + d_vertical * d_vertical);
                 }
             }

@@ -8,8 +8,7 @@ namespace _Library_ {
         public class Lrc16 {
             public static ushort GetCheckSum(byte[] data, int chLen = 4) {
                 byte[] tmpdata = new byte[data.Length - chLen]; //STX(2)+ETX(2)
-                Array.Copy(data, 4, tmpdata, 0, data.Length - chLen);
-                Array.Clear(data, 0, data.Length);
+                Array.Copy(data, chLen, tmpdata, 0, data.Length - chLen);
 
                 byte[] temp = tmpdata;
 

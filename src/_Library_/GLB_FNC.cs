@@ -10,7 +10,7 @@ namespace _Library_
     {
         public static IEnumerable<string> NATURAL_SORT(IEnumerable<string> list)
         {
-            int maxLen = list.Select(s => s.Length).Max();
+            int maxLen = list.Select(s => s.Length).DefaultIfEmpty().Max();
 
             Func<string, char> PaddingChar = s => char.IsDigit(s[0]) ? ' ' : (char)0xffff;
 

@@ -652,10 +652,10 @@ namespace _Library_
             FRM_Notify_YesNo ny = new FRM_Notify_YesNo("결과 데이터가 모두 삭제됩니다.\r\n그래도 진행하시겠습니까?", false);
             if (ny.ShowDialog() != DialogResult.Yes)
             {
-                currentResult.not_tested = true;
                 return;
             }
             initControls();
+            currentResult.not_tested = true;
         }
 
         private void btnConsole_Click(object sender, EventArgs e)

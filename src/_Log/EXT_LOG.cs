@@ -85,6 +85,7 @@ namespace _Library_
             {
                 dic_iLogs[section].Info(msg);
             }
+            if (bDisplay) DisplayEvent(msg);
         }
         public static void DisplayEvent(params string[] str)
         {
@@ -114,7 +115,7 @@ namespace _Library_
                     string sMsg = string.Empty;
                     if (qDisplay.TryDequeue(out sMsg))
                     {
-                        LogMessageDisplayEvent.Invoke(sMsg);
+                        LogMessageDisplayEvent?.Invoke(sMsg);
                     }
                 }
 

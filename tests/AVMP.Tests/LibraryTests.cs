@@ -108,7 +108,9 @@ namespace AVMP.Tests
         public void Checksums_and_byte_buffers()
         {
             byte[] payload = { 0x12, 0x34, 0x56 };
-            Assert.Equal(0x97CB, GLB_CheckSum.Lrc16.GetCheckSum(new byte[] { 2, 0, 0, 0, 0x12, 0x34, 0x56 }));
+            byte[] data = { 2, 0, 0, 0, 0x12, 0x34, 0x56 };
+            Assert.Equal(0x97CB, GLB_CheckSum.Lrc16.GetCheckSum(data));
+            Assert.Equal(new byte[] { 2, 0, 0, 0, 0x12, 0x34, 0x56 }, data);   // the caller's frame stays
             byte[] frame = { 2, 0, 0, 0, 0x12, 0x34, 0x56, 0x97, 0xCB };
             Assert.True(GLB_CheckSum.Lrc16.IsValid((byte[])frame.Clone()));
             frame[5] = 0x35;
@@ -133,6 +135,7 @@ namespace AVMP.Tests
         public void Text_lists_flags_enums_flow_and_encoding()
         {
             Assert.Equal(new[] { "a1", "a2", "a10", "b" }, GLB_FNC.NATURAL_SORT(new[] { "a10", "b", "a2", "a1" }));
+            Assert.Empty(GLB_FNC.NATURAL_SORT(new string[0]));
             Assert.Equal("01 AB FF", GLB_FNC.ArraytoString(new byte[] { 1, 0xAB, 0xFF }));
             Assert.Equal("01 AB", GLB_FNC.ArraytoString(new byte[] { 1, 0xAB, 0xFF }, 2));
 
@@ -238,14 +241,19 @@ namespace AVMP.Tests
                 File.WriteAllLines(wd["same.txt"], new[] { "alpha", "beta" });
                 File.WriteAllLines(wd["swap.txt"], new[] { "beta", "alpha" });
                 File.WriteAllLines(wd["other.txt"], new[] { "alpha", "gamma" });
+                File.WriteAllLines(wd["anagram.txt"], new[] { "beta", "ahpla" });
+                File.WriteAllLines(wd["twice.txt"], new[] { "alpha", "alpha" });
                 Assert.True(General_File.CompareTextFile(wd["one.txt"], wd["same.txt"]));
                 Assert.False(General_File.CompareTextFile(wd["one.txt"], wd["swap.txt"]));
                 Assert.False(General_File.CompareTextFile(wd["one.txt"], wd["none.txt"]));
                 Assert.True(General_File.CompareTextFile_IgnoreLine(wd["one.txt"], wd["swap.txt"]));
                 Assert.False(General_File.CompareTextFile_IgnoreLine(wd["one.txt"], wd["other.txt"]));
+                Assert.False(General_File.CompareTextFile_IgnoreLine(wd["one.txt"], wd["anagram.txt"]));
+                Assert.False(General_File.CompareTextFile_IgnoreLine(wd["twice.txt"], wd["one.txt"]));
 
                 string[] files = null;
-                Assert.Equal(4, General_File.GetFileList(wd.Dir + Path.DirectorySeparatorChar, ref files));
+                Assert.Equal(6, General_File.GetFileList(wd.Dir + Path.DirectorySeparatorChar, ref files));
+                Assert.Equal(6, General_File.GetFileList(wd.Dir, ref files));
                 Assert.Equal(0, General_File.GetFileList(wd["none/"], ref files));
 
                 Assert.Equal(wd["one"], General_File.GetFullPathWithoutExtension(wd["one.txt"]));
@@ -262,6 +270,7 @@ namespace AVMP.Tests
                     Assert.True(General_File.FileInUse(wd["late.txt"]));
 
                 Assert.Equal("NULL", new _Library_.FileInfo { sPath = "p", sName = "", sExtension = ".xml" }.GetFullName());
+                Assert.Equal("NULL", new _Library_.FileInfo().GetFullName());
                 Assert.Equal(Path.Combine("p", "n.xml"), new _Library_.FileInfo { sPath = "p", sName = "n", sExtension = ".xml" }.GetFullName());
             }
         }

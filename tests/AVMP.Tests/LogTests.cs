@@ -47,6 +47,10 @@ namespace AVMP.Tests
             Assert.Contains("[Zx2xx] picker " + tag, added);
             Assert.DoesNotContain("nobody", added);
 
+            EXT_LOG.qDisplay.Enqueue("unheard");   // nobody listens: the display thread drops it and lives on
+            Assert.True(SpinWait.SpinUntil(() => EXT_LOG.qDisplay.IsEmpty, 2000));
+            Thread.Sleep(50);
+
             string shown = null;
             EXT_LOG.LogMessageDisplay handler = m => shown = m;
             EXT_LOG.LogMessageDisplayEvent += handler;

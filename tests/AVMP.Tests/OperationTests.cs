@@ -144,6 +144,9 @@ namespace AVMP.Tests
                 string file = Path.Combine(dir, "TRAY7.xml");
                 Assert.Equal("LOT1", Xml(file, "/TrayResult/LotID"));
                 Assert.Equal("TRAY7", Xml(file, "/TrayResult/TrayID"));
+                string again = lot;
+                SD_OPERATION.CREATE_FILE_TRAY_RESULT(Path.Combine(WorkDir.ConfigSrc, "TrayResult_Base.xml"), wd["Lots"], ref again, "TRAY7");
+                Assert.Equal("LOT1 - Duplicated lot", Xml(Path.Combine(wd["Lots"], again, "TRAY7.xml"), "/TrayResult/LotID"));
 
                 var t0 = new DateTime(2026, 1, 2, 3, 4, 5);
                 SD_OPERATION.UPDATE_TRAY_INSERT_TIME(wd["Lots"], lot, "TRAY7", t0);
@@ -224,6 +227,8 @@ namespace AVMP.Tests
                 user("eng", "Engineer", "");
                 user("op", "OPERATOR", "line 1");
                 user("nobody", "Guest", "");
+                user("noauth", null, "");
+                user("BRATATIX", "bratatix", "maker");
                 SD_OPERATION.USER.LOAD_USER(dir);
                 Assert.True(SD_OPERATION.USER.INIT_OKAY);
 
@@ -243,7 +248,12 @@ namespace AVMP.Tests
                 Assert.Equal("Invalid ID", dlg.Last);
                 Assert.False(SD_OPERATION.USER.LOG_IN("nobody", "pw-nobody"));
                 Assert.StartsWith("Invalid User Info", dlg.Last);
+                Assert.False(SD_OPERATION.USER.LOG_IN("noauth", "pw-noauth"));
+                Assert.StartsWith("Invalid User Info", dlg.Last);
                 Assert.False(SD_OPERATION.USER.LOG_IN("BRATATIX", "maker"));
+                Assert.False(SD_OPERATION.USER.LOG_IN("BRATATIX", "<MAKER_ACCOUNT_PASSWORD>"));   // no account built into the code
+                Assert.True(SD_OPERATION.USER.LOG_IN("BRATATIX", "pw-BRATATIX"));
+                Assert.Equal(UserAuthority.BRATATIX, SD_OPERATION.USER.CURRENT_USER.AUTHORITY);
 
                 SD_OPERATION.USER.LOG_IN("op", "pw-op");
                 SD_OPERATION.USER.LOG_OUT();

@@ -726,6 +726,7 @@ namespace _Library_
                 if(File.Exists(Path.Combine(path_Result, lotID, trayID + ".xml")) == true)
                 {
                     lotID += " - Duplicated lot";
+                    CREATE_PATH_MAGZ_RESULT(path_Result, lotID);
                     // IO must throw exception if same file name is existing
                     File.Copy(oprBaseFile, Path.Combine(path_Result, lotID, trayID + ".xml"));
                 }
@@ -1198,17 +1199,6 @@ namespace _Library_
             }
             public static bool LOG_IN(string id, string pw)
             {
-                if (id == "BRATATIX" && pw == "<MAKER_ACCOUNT_PASSWORD>")
-                {
-                    CURRENT_USER.AUTHORITY = UserAuthority.BRATATIX;
-                    CURRENT_USER.ID = id;
-                    CURRENT_USER.PW = pw;
-                    CURRENT_USER.REMARK = "BRATATIX";
-                    LOG_IN_OKAY = true;
-
-                    return LOG_IN_OKAY;
-                }
-
                 if (lst_Users.Contains("User_" + id))
                 {
                     FileInfo finfo = new FileInfo { sName = "User_" + id, sExtension = ".xml", sPath = dirUserInfo };
@@ -1223,10 +1213,13 @@ namespace _Library_
                     }
                     else
                     {
-                        // ADMIN, ENGINEER, OPERATOR
-                        string strAuthority = fileInfo.GetItem(new string[] { "Authority" }).ToUpper();
+                        // ADMIN, ENGINEER, OPERATOR, BRATATIX
+                        string strAuthority = (fileInfo.GetItem(new string[] { "Authority" }) ?? "").ToUpper();
                         switch (strAuthority)
                         {
+                            case "BRATATIX":
+                                CURRENT_USER.AUTHORITY = UserAuthority.BRATATIX;
+                                break;
                             case "ADMIN":
                                 CURRENT_USER.AUTHORITY = UserAuthority.ADMIN;
                                 break;

@@ -84,6 +84,10 @@ namespace _Library_
             {
                 return true;
             }
+            catch (UnauthorizedAccessException)
+            {
+                return true;
+            }
         }
 
         public static string GetFullPathWithoutExtension(string path)
@@ -129,6 +133,7 @@ namespace _Library_
 
             tmpOne = string.Empty;
             tmpTwo = string.Empty; 
+            bool[] used = new bool[two.Length];
             for (int j = 0; j < one.Length; j++)
             {
                 int i = 0;
@@ -136,9 +141,9 @@ namespace _Library_
                 {
                     tmpOne = one[j];
                     tmpTwo = two[i];
-                    char[] diff = tmpOne.Except(tmpTwo).ToArray();
-                    if (diff.Length == 0)
+                    if (used[i] == false && String.Compare(tmpOne, tmpTwo, false) == 0)
                     {
+                        used[i] = true;
                         break;
                     }
                 }
@@ -156,7 +161,7 @@ namespace _Library_
                 return 0;
 
             // Obtain directory of files and directories within directory i.e. C:\Program Files\
-            string folder = Path.GetDirectoryName(path);
+            string folder = path;
 
             // Process the list of files found in the directory.
             files = Directory.GetFiles(folder);

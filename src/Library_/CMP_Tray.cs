@@ -168,6 +168,7 @@ namespace _Library_
                     {
                         for (int column = 0; column < Max_X; column++)
                         {
+                            cmp_Pocket[column, row].Click -= new System.EventHandler(this.CMP_Tray_Click);
                             cmp_Pocket[column, row].Click += new System.EventHandler(this.CMP_Tray_Click);
                             cmp_Pocket[column, row].Set_CompPurpose(CompPurpose.MOTION);
                         }
@@ -289,6 +290,7 @@ namespace _Library_
                         this.splitContainer1.Panel1.Controls.Add(cmp_Pocket[j, i]);
                     }
                 }
+                Set_TrayViewMode(TrayViewMode);
             }
             
             for (int i = 0; i < Max_Y; i++)
@@ -301,7 +303,7 @@ namespace _Library_
                     cmp_Pocket[j, i].Left = LEN_GAP + (j * (len_PocketWidth + LEN_GAP));
                     cmp_Pocket[j, i].Top = LEN_GAP + (i * (len_PocketHeight + LEN_GAP));
 
-                    cmp_Pocket[j, i].Set_IndexXY(j + nPlusZeroOrOne, i + nPlusZeroOrOne, false);
+                    cmp_Pocket[j, i].Set_IndexXY(j + nPlusZeroOrOne, i + nPlusZeroOrOne, idxVisible);
 
                     cmp_Pocket[j, i].Set_TrayID(trayId);
                 }

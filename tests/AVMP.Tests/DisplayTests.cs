@@ -44,19 +44,19 @@ namespace AVMP.Tests
 
                 tray.IndexVisible = true;
                 Assert.Equal("2,1", pockets[2, 1].Text);
-                tray.IsZeroBase = false;
-                tray.IndexVisible = true;
+                tray.IsZeroBase = false;   // redraws: the indexes stay shown
                 Assert.Equal("3,2", pockets[2, 1].Text);
                 tray.IndexVisible = false;
                 Assert.Equal("", pockets[2, 1].Text);
 
-                int cx = -1, cy = -1;
-                tray.TrayClickedEvent += (x, y) => { cx = x; cy = y; };
+                int cx = -1, cy = -1, clicks = 0;
+                tray.TrayClickedEvent += (x, y) => { cx = x; cy = y; clicks++; };
                 pockets[1, 1].PerformClick();
                 Assert.Equal(-1, cx);
                 tray.Set_TrayViewMode(ViewModes.REVIEW);
+                tray.Set_TrayViewMode(ViewModes.REVIEW);
                 pockets[1, 1].PerformClick();
-                Assert.Equal(new[] { 2, 2 }, new[] { cx, cy });
+                Assert.Equal(new[] { 2, 2, 1 }, new[] { cx, cy, clicks });
             }
         }
 
@@ -71,6 +71,9 @@ namespace AVMP.Tests
                 var pockets = UI.Get<USR_Button[,]>(tray, "cmp_Pocket");
                 Assert.Equal(12, pockets.Length);
                 Assert.Equal("4,3", pockets[3, 2].Text);
+                tray.IndexVisible = true;
+                tray.Max_Y = 3;   // redraws: the indexes stay shown
+                Assert.Equal("3,2", pockets[3, 2].Text);
                 tray.Set_TrayID("W-9");
                 Assert.Equal("W-9", Label1(tray).Text);
                 tray.Set_State(3, 2, CMP_Tray_Wmms.WorkState.WORK);
@@ -78,11 +81,15 @@ namespace AVMP.Tests
                 tray.Set_State(0, 0, CMP_Tray_Wmms.WorkState.CLEAR);
                 Assert.Equal(PreFix.Colors.BLUE_LIGHT1(), pockets[3, 2].BackColor);
 
-                int cx = -1, cy = -1;
-                tray.TrayClickedEvent += (x, y) => { cx = x; cy = y; };
+                int cx = -1, cy = -1, clicks = 0;
+                tray.TrayClickedEvent += (x, y) => { cx = x; cy = y; clicks++; };
+                tray.Set_TrayViewMode(ViewModes.MOVE);
                 tray.Set_TrayViewMode(ViewModes.MOVE);
                 pockets[3, 1].PerformClick();
-                Assert.Equal(new[] { 3, 1 }, new[] { cx, cy });
+                Assert.Equal(new[] { 3, 1, 1 }, new[] { cx, cy, clicks });
+                tray.Max_X = 5;   // new pockets keep the move mode
+                UI.Get<USR_Button[,]>(tray, "cmp_Pocket")[4, 2].PerformClick();
+                Assert.Equal(new[] { 4, 2, 2 }, new[] { cx, cy, clicks });
             }
         }
 
@@ -113,13 +120,16 @@ namespace AVMP.Tests
                 floors[2].PerformClick();
                 Assert.Equal(2, floor);
                 Assert.Equal("TR-77", trayId);
+                magz.ClearMagz();
+                floors[2].PerformClick();
+                Assert.Equal("", trayId);
             }
         }
 
         [Fact]
         public void Turntable_places_pockets_round_colours_them_and_shows_target_ids()
         {
-            var table = new CMP_TurnTable_Circle { Size = new Size(300, 300) };
+            var table = new CMP_TurnTable_Circle();   // default size, never resized
             using (Form f = Host(table))
             {
                 Func<USR_Button[]> pockets = () => table.Controls.OfType<USR_Button>().ToArray();
@@ -128,6 +138,7 @@ namespace AVMP.Tests
                 var p = pockets();
                 Assert.Equal(8, p.Length);
                 Assert.Equal(8, p.Select(b => b.Location).Distinct().Count());
+                Assert.All(p, b => Assert.True(b.Width > 0));
                 Assert.All(p, b => Assert.Equal(CompShape.CIRCLE, b.ComponentShape));
                 Point before = p[0].Location;
 
@@ -188,16 +199,20 @@ namespace AVMP.Tests
             var chk = new USR_CheckBox(CompPurpose.DIO) { Width = 60 };
             var rb = new USR_RadioButton(CompPurpose.MOTION);
             var none = new USR_CheckBox();
+            var late = new USR_CheckBox { ComponentUseFor = CompPurpose.DIO };
             var panel = new Panel { Dock = DockStyle.Fill };
             panel.Controls.Add(chk);
             panel.Controls.Add(rb);
             panel.Controls.Add(none);
+            panel.Controls.Add(late);
             using (Form f = Host(panel))
             {
                 Assert.Equal(PreFix.Colors.RED_LIGHT(), chk.BackColor);
                 chk.DIO_StateChange(true);
                 Assert.True(chk.IOState);
                 Assert.Equal(PreFix.Colors.RED_DARK(), chk.BackColor);
+                late.DIO_StateChange(true);
+                Assert.Equal(PreFix.Colors.RED_DARK(), late.BackColor);
 
                 none.Checked = true;
                 Assert.Equal(PreFix.Colors.BLUE_DARK1(), none.BackColor);

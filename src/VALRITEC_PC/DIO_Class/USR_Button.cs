@@ -174,9 +174,13 @@ namespace _Library_
         {
             if (_CmpShape == CompShape.CIRCLE)
             {
-                GraphicsPath path = new GraphicsPath();
-                path.AddEllipse(0, 0, this.Width, this.Height);
-                this.Region = new Region(path);
+                Region oldRegion = this.Region;
+                using (GraphicsPath path = new GraphicsPath())
+                {
+                    path.AddEllipse(0, 0, this.Width, this.Height);
+                    this.Region = new Region(path);
+                }
+                if (oldRegion != null) oldRegion.Dispose();
             }
             else
             {

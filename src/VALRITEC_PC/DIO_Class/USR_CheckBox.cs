@@ -22,7 +22,7 @@ namespace _Library_
             }
             set
             {
-                _CmpUseFor = value;
+                Set_CompPurpose(value);
             }
         }
         #endregion
@@ -284,6 +284,9 @@ namespace _Library_
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Size = new System.Drawing.Size(50, 50);
             this.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.MouseHover += new System.EventHandler(this.UsrChk_MouseHover);
+            this.MouseLeave += new System.EventHandler(this.UsrChk_MouseLeave);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.UsrChk_MouseUp);
             this.ResumeLayout(false);
         }
         #endregion

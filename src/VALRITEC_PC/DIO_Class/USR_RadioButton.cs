@@ -79,7 +79,7 @@ namespace _Library_
                     color_Dark = PreFix.Colors.ORANGE();
                     break;
             }
-            this.BackColor = this.color_Light;
+            this.BackColor = this.Checked ? this.color_Dark : this.color_Light;
         }
 
         private void UsrBtn_MouseHover(object sender, EventArgs e)

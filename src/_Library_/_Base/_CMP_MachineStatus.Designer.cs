@@ -10,6 +10,7 @@ namespace _Library_
             {
                 components.Dispose();
             }
+            if (disposing) tmr_Toggle.Dispose();
             base.Dispose(disposing);
         }
 

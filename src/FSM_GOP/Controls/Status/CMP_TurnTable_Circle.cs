@@ -424,8 +424,8 @@ namespace _Library_
             this.SuspendLayout();
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Name = "CMP_TurnTable_Circle";
-            this.Size = new System.Drawing.Size(268, 275);
             this.Resize += new System.EventHandler(this.CMP_TurnTable_Resize);
+            this.Size = new System.Drawing.Size(268, 275);
             this.ResumeLayout(false);
         }
 

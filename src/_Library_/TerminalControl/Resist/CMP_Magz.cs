@@ -130,6 +130,7 @@ namespace _Library_
                 {
                     for (int i = 0; i < Max_F; i++)
                     {
+                        cmp_Floor[i].Click -= new EventHandler(CMP_Magz_Click);
                         cmp_Floor[i].Click += new EventHandler(CMP_Magz_Click);
                         cmp_Floor[i].Set_CompPurpose(CompPurpose.REVIEW);
                     }
@@ -141,6 +142,7 @@ namespace _Library_
                 {
                     for (int i = 0; i < Max_F; i++)
                     {
+                        cmp_Floor[i].Click -= new EventHandler(CMP_Magz_Click);
                         cmp_Floor[i].Click += new EventHandler(CMP_Magz_Click);
                         cmp_Floor[i].Set_CompPurpose(CompPurpose.MOTION);
                     }
@@ -236,6 +238,7 @@ namespace _Library_
             for (int i = 0; i < Max_F; i++)
             {
                 cmp_Floor[i].Set_TrayID("");
+                TrayID[i] = "";
                 cmp_Floor[i].BackColor = PreFix.Colors.BLUE_LIGHT1();
             }
         }
@@ -269,6 +272,7 @@ namespace _Library_
                     cmp_Floor[i] = new USR_Button(CompPurpose.MAGZ);
                     splitContainer1.Panel1.Controls.Add(cmp_Floor[i]);
                 }
+                Set_MagzViewMode(MagzViewMode);
             }
 
             for (int i = 0; i < Max_F; i++)
@@ -318,9 +322,12 @@ namespace _Library_
 
                     int Y = cmp_Floor[i].Bottom + 1;
 
-                    Graphics g = Graphics.FromHwnd(splitContainer1.Panel1.Handle);
-                    g.DrawLine(new Pen(PreFix.Colors.INSP_LIGHT(), 2), new Point(LEN_GAP, Y), new Point(LEN_GAP + len_FloorWidth, Y));
-                    g.Flush();
+                    using (Graphics g = Graphics.FromHwnd(splitContainer1.Panel1.Handle))
+                    using (Pen p = new Pen(PreFix.Colors.INSP_LIGHT(), 2))
+                    {
+                        g.DrawLine(p, new Point(LEN_GAP, Y), new Point(LEN_GAP + len_FloorWidth, Y));
+                        g.Flush();
+                    }
                 }
             }
         }

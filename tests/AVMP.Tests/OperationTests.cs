@@ -246,9 +246,9 @@ namespace AVMP.Tests
                 Assert.Equal(UserAuthority.NONE, SD_OPERATION.USER.CURRENT_USER.AUTHORITY);
                 Assert.False(SD_OPERATION.USER.LOG_IN("ghost", "pw"));
                 Assert.Equal("Invalid ID", dlg.Last);
-                Assert.False(SD_OPERATION.USER.LOG_IN("nobody", "pw-nobody"));
+                Assert.False(SD_OPERATION.USER.LOG_IN("noauth", "pw-noauth"));   // right after "Invalid ID", so the message is its own
                 Assert.StartsWith("Invalid User Info", dlg.Last);
-                Assert.False(SD_OPERATION.USER.LOG_IN("noauth", "pw-noauth"));
+                Assert.False(SD_OPERATION.USER.LOG_IN("nobody", "pw-nobody"));
                 Assert.StartsWith("Invalid User Info", dlg.Last);
                 Assert.False(SD_OPERATION.USER.LOG_IN("BRATATIX", "maker"));
                 Assert.False(SD_OPERATION.USER.LOG_IN("BRATATIX", "<MAKER_ACCOUNT_PASSWORD>"));   // no account built into the code

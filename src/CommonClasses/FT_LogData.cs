@@ -32,15 +32,15 @@ namespace _Library_
         }
 
         public FT_LogData(string log, 
-            Dictionary<string, List<DataFrame_HF_960M>> dict,
-            Dictionary<string, FT_Response> dict2,
-            Dictionary<string, List<DataFrame_HF_960M>> dict3) //constructor
+            Dictionary<string, List<DataFrame_HF_960M>> action_codes,
+            Dictionary<string, FT_Response> response_codes,
+            Dictionary<string, List<DataFrame_HF_960M>> function_codes) //constructor
         {
             data_list = new List<string>();
             raw_data = log;
-            action_code_dict = dict;
-            response_code_dict = dict2;
-            function_code_dict = dict3;
+            action_code_dict = action_codes;
+            response_code_dict = response_codes;
+            function_code_dict = function_codes;
             AnalyzeRawData(log);
         }
         public void SaveAppendLogData(string path)

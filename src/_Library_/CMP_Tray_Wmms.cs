@@ -259,8 +259,8 @@ namespace _Library_
 
         private void DrawTray(string trayId = "", bool idxVisible = true)
         {
-            int mod = Max_X < 12 ? 12 : Max_X;
-            this.len_TrayWidth = (mod * LEN_MIN_WIDTH) + ((mod + 1) * LEN_GAP) - 12;
+            int columns = Max_X < 12 ? 12 : Max_X;
+            this.len_TrayWidth = (columns * LEN_MIN_WIDTH) + ((columns + 1) * LEN_GAP) - 12;
             len_PocketWidth = (len_TrayWidth - ((Max_X + 1) * LEN_GAP)) / Max_X;
 
             this.len_TrayHeight = (Max_Y * LEN_MIN_HEIGHT) + ((Max_Y + 1) * LEN_GAP);

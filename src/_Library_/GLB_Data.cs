@@ -8,12 +8,12 @@ namespace _Library_
     public static class GLB_Data
     {
         public static List<int> FindWordPositions(string textString, string word){
-            List<int> zero = new List<int>();
+            List<int> positions = new List<int>();
 
             string lowerCase_WholeText = textString.ToLower();
             string lowerCase_InputWord = word.ToLower();
 
-            if (lowerCase_InputWord.Length == 0) return zero;
+            if (lowerCase_InputWord.Length == 0) return positions;
 
             int len = 0, startPos = 0;
 
@@ -23,13 +23,13 @@ namespace _Library_
 
                 if(startPos != -1)
                 {
-                    zero.Add(startPos);
+                    positions.Add(startPos);
                 }
 
                 len = word.Length;
             }
 
-            return zero;
+            return positions;
         }
 
     }

@@ -102,29 +102,29 @@ namespace _Library_
 
         public static string GetString_FromSDSplit(enSplit parser)
         {
-            string srt = string.Empty;
+            string splitter = string.Empty;
             switch (parser)
             {
                 case enSplit.BLANK:
-                    srt = " ";
+                    splitter = " ";
                     break;
                 case enSplit.DASH:
-                    srt = "-";
+                    splitter = "-";
                     break;
                 case enSplit.SLASH:
-                    srt = "/";
+                    splitter = "/";
                     break;
                 case enSplit.TAB:
-                    srt = "\t";
+                    splitter = "\t";
                     break;
                 case enSplit.COMMA:
-                    srt = ",";
+                    splitter = ",";
                     break;
                 case enSplit.UNDERBAR:
-                    srt = "_";
+                    splitter = "_";
                     break;
             }
-            return srt;
+            return splitter;
         }
 
         public static string GetDashedKey(params string[] strs)

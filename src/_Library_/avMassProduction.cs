@@ -364,11 +364,11 @@ namespace _Library_
 
                 if (lines.Length > 0)
                 {
-                    foreach (List<string> va in fluidicsDict.Values)
-                        va.Clear();
+                    foreach (List<string> commands in fluidicsDict.Values)
+                        commands.Clear();
 
-                    foreach (string ke in fluidicsDict.Keys.ToList())
-                        fluidicsDict.Remove(ke);
+                    foreach (string name in fluidicsDict.Keys.ToList())
+                        fluidicsDict.Remove(name);
                 }
 
                 foreach (string line in lines)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AVMP.Tests
 {
-    /// <summary>Handler display controls on a shown form: issue 6.</summary>
+    /// <summary>Handler display controls on a shown form.</summary>
     public class DisplayTests
     {
         private static Form Host(Control c)

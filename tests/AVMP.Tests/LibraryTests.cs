@@ -20,7 +20,7 @@ namespace AVMP.Tests
         public Shade Tone { get; set; }
     }
 
-    /// <summary>Protocol-log analysis, checksums, text, files, auto-focus, window helpers, motion orders: issue 9.</summary>
+    /// <summary>Protocol-log analysis, checksums, text, files, auto-focus, window helpers, motion orders.</summary>
     public class LibraryTests
     {
         private static Dictionary<string, List<DataFrame_HF_960M>> Frames(params string[] lines)

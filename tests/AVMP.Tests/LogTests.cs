@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AVMP.Tests
 {
-    /// <summary>GLB_LOG and EXT_LOG with the settings shipped in Config/: issue 5.</summary>
+    /// <summary>GLB_LOG and EXT_LOG with the settings shipped in Config/.</summary>
     public class LogTests
     {
         [Fact]

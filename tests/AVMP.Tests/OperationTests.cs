@@ -9,7 +9,7 @@ using I = _Library_.WSI_InspectSubject;
 
 namespace AVMP.Tests
 {
-    /// <summary>SD_OPERATION: targets, counters, tray results, users: issue 7.</summary>
+    /// <summary>SD_OPERATION: targets, counters, tray results, users.</summary>
     public class OperationTests
     {
         private static string Tid() { return "T" + Guid.NewGuid().ToString("N"); }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AVMP.Tests
 {
-    /// <summary>PRM_* through GLB_FNC.Check_ParamModified: issue 8.</summary>
+    /// <summary>PRM_* through GLB_FNC.Check_ParamModified.</summary>
     public class ParamTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace AVMP.Tests
 {
-    /// <summary>The tester window against the AV board stand-in: issue 4.</summary>
+    /// <summary>The tester window against the AV board stand-in.</summary>
     public class SerialTests
     {
         private static bool Idle(Bench b)

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace AVMP.Tests
 {
-    /// <summary>The tester window on its own (no board): issue 3.</summary>
+    /// <summary>The tester window on its own (no board).</summary>
     public class WindowTests
     {
         private static avMassProduction Open()

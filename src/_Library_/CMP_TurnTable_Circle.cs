@@ -315,7 +315,7 @@ namespace _Library_
                 toolTip = new System.Windows.Forms.ToolTip();
                 toolTip.InitialDelay = 50;
             }
-            toolTip.SetToolTip((USR_Button)cmp_Target, cmp_Target.Tag_TargetID);
+            toolTip.SetToolTip(cmp_Target, cmp_Target.Tag_TargetID);
         }
 
         private void CMP_TurnTable_Circle_MouseLeave(object sender, EventArgs e)
@@ -372,7 +372,7 @@ namespace _Library_
             // Pocket 관련
             len_Pocket_Diameter = (int)(len_Table_Diameter * pocket_SizeRatio);
             len_Pocket_Radius = len_Pocket_Diameter / 2;
-            len_Pocket_Margin = (int)((double)len_Pocket_Radius * 0.775);
+            len_Pocket_Margin = (int)(len_Pocket_Radius * 0.775);
             cent_X_Pocket = this.Width / 2 - len_Pocket_Radius / 2;
             cent_Y_Pocket = this.Height / 2 - len_Pocket_Radius / 2;
 

@@ -142,7 +142,7 @@ namespace _Library_
                         if (index >= h) continue;
 
                         sum += gFilter[y];
-                        tempValue += (float)(gFilter[y] * imgSrc[index * _width + i]);
+                        tempValue += gFilter[y] * imgSrc[index * _width + i];
                     }
                     temp[j * _width + i] = tempValue / sum;
                 }
@@ -250,9 +250,9 @@ namespace _Library_
             {
                 for (int j = 0; j < _height - 3; j = j + 2)
                 {
-                    float tmp1 = (float)(image[j * _width + i] + image[j * _width + i + 1] + image[(j + 1) * _width + i] + image[(j + 1) * _width + i + 1]);
-                    float tmp2 = (float)(image[(j + 2) * _width + i] + image[(j + 2) * _width + i + 1] + image[(j + 3) * _width + i] + image[(j + 3) * _width + i + 1]);
-                    float tmp3 = (float)(image[j * _width + i + 2] + image[j * _width + i + 3] + image[(j + 1) * _width + i + 2] + image[(j + 1) * _width + i + 3]);
+                    float tmp1 = image[j * _width + i] + image[j * _width + i + 1] + image[(j + 1) * _width + i] + image[(j + 1) * _width + i + 1];
+                    float tmp2 = image[(j + 2) * _width + i] + image[(j + 2) * _width + i + 1] + image[(j + 3) * _width + i] + image[(j + 3) * _width + i + 1];
+                    float tmp3 = image[j * _width + i + 2] + image[j * _width + i + 3] + image[(j + 1) * _width + i + 2] + image[(j + 1) * _width + i + 3];
                     float d_horizontal = (tmp2 - tmp1) / 4;
                     float d_vertical = (tmp3 - tmp1) / 4;
                     if (Math.Abs(d_horizontal) < 2) d_horizontal = 0;

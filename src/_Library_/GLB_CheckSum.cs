@@ -7,10 +7,8 @@ namespace _Library_ {
         /// </summary>
         public class Lrc16 {
             public static ushort GetCheckSum(byte[] data, int chLen = 4) {
-                byte[] tmpdata = new byte[data.Length - chLen]; //STX(2)+ETX(2)
-                Array.Copy(data, chLen, tmpdata, 0, data.Length - chLen);
-
-                byte[] temp = tmpdata;
+                byte[] temp = new byte[data.Length - chLen]; //STX(2)+ETX(2)
+                Array.Copy(data, chLen, temp, 0, data.Length - chLen);
 
                 int loopcnt = temp.Length % 2 == 0 ? temp.Length / 2 : temp.Length / 2 + 1;
                 ushort sum = 0;
@@ -53,7 +51,7 @@ namespace _Library_ {
                 ushort[] table = new ushort[256];
                 ushort poly = (ushort) mode;
                 for (ushort i = 0; i < table.Length; ++i) {
-                    ushort value = (ushort) 0;
+                    ushort value = 0;
                     ushort temp = i;
                     for (byte j = 0; j < 8; ++j) {
                         if (((value ^ temp) & 0x0001) != 0) {

@@ -109,11 +109,11 @@ namespace _Library_
         {
             // 1. 최대 폰트 크기 검사 
             float max_font_size = MAX_FONTSIZE_For_CMP; // default
-            if (this.Width - 2 > 0)
+            if (this.Width - PreFix.Def_Int.Length_EdgeMarginForButtonText > 0)
             {
                 float currentFontSize = this.Font.Size;
 
-                while (txt.Length * currentFontSize >= this.Width - 2)
+                while (txt.Length * currentFontSize >= this.Width - PreFix.Def_Int.Length_EdgeMarginForButtonText)
                 {
                     currentFontSize--;
                 }

@@ -115,14 +115,14 @@ namespace _Library_
         {
             // 1. 최대 폰트 크기 검사 
             float max_font_size = MAX_FONTSIZE_For_CMP_DIO; // default
-            if (this.Width - 2 > 0)
+            if (this.Width - PreFix.Def_Int.Length_EdgeMarginForButtonText > 0)
             {
                 // 지정된 컨트롤 크기에서 표시할 수 있는 폰트 검사 
                 // 1) 현재 font 크기 
                 float currentFontSize = this.Font.Size;
 
                 // 2) 컨트롤 사이즈 비교하며 폰트 최대 사이즈 검사 
-                while (txt.Length * currentFontSize >= this.Width - 2)
+                while (txt.Length * currentFontSize >= this.Width - PreFix.Def_Int.Length_EdgeMarginForButtonText)
                 {
                     currentFontSize--;
                 }
@@ -135,9 +135,9 @@ namespace _Library_
             {
                 max_font_size = MAX_FONTSIZE_For_CMP_DIO;
             }
-            else if (max_font_size < 4)
+            else if (max_font_size < PreFix.Def_Int.Min_FontSize)
             {
-                max_font_size = 4;
+                max_font_size = PreFix.Def_Int.Min_FontSize;
             }
             this.Font = new Font(new FontFamily("Consolas"),
                 max_font_size,

@@ -230,7 +230,7 @@ namespace _Library_
                             }
                             break;
                         case enAvTestItem.TEST_ITEM_SENSOR:
-                            if(dtimer_count > (decimal)autotestTimeout)
+                            if(dtimer_count > autotestTimeout)
                             {
                                 timer_count = 0;
                                 test_state = enAvTestState.TEST_STATE_END;
@@ -639,7 +639,7 @@ namespace _Library_
         {
             try
             {
-                Process.Start("..\\Result");
+                Process.Start(AVMP_CONST.RESULT_PATH);
             }
             catch (Exception ex)
             {

@@ -179,7 +179,7 @@ namespace _Library_
 
                 currentResult.stirrer = okng_Stirrer.State_OkNg;
 
-                string fileName = @"..\Result\" + DateTime.Now.ToString("yyyy_MM_dd") + ".csv";
+                string fileName = AVMP_CONST.RESULT_PATH + @"\" + DateTime.Now.ToString("yyyy_MM_dd") + ".csv";
                 if (currentResult.SaveResult(fileName)) GLB_Window.ShowMessage("결과가 저장되었습니다.");
             }
             catch (Exception ex)
@@ -195,7 +195,7 @@ namespace _Library_
 
         private void saveTesterInfo()
         {
-            string fileName = @"..\Config\tester.txt";
+            string fileName = AVMP_CONST.TESTER_FILE;
             string tester = cbTester.Text;
             if (tester == string.Empty) return;
 
@@ -222,7 +222,7 @@ namespace _Library_
 
         private void deleteTesterInfo()
         {
-            string fileName = @"..\Config\tester.txt";
+            string fileName = AVMP_CONST.TESTER_FILE;
             string tester = cbTester.Text;
             if (tester == string.Empty) return;
 
@@ -248,7 +248,7 @@ namespace _Library_
 
         private void saveModelInfo()
         {
-            string fileName = @"..\Config\model.txt";
+            string fileName = AVMP_CONST.MODEL_FILE;
             string model = cbModel.Text;
 
             using (StreamWriter f = new StreamWriter(fileName))
@@ -629,8 +629,7 @@ namespace _Library_
 
             if (cbTester.Text == string.Empty)
             {
-                string comPorts = cbComPorts.Text;
-                GLB_Window.ShowMessage(string.Format("시험원 이름을 입력해 주세요.", comPorts));
+                GLB_Window.ShowMessage("시험원 이름을 입력해 주세요.");
                 ok = false;
             }
             return ok;

@@ -233,7 +233,7 @@ namespace _Library_
         private void avMassProduction_Load(object sender, EventArgs e)
         {
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            GLB_LOG.INIT_LOG(@"..\Config");
+            GLB_LOG.INIT_LOG(AVMP_CONST.CFG_PATH);
             GLB_LOG.WRITE_LOG(GLB_LOG.LogName.SYSTEM, string.Format("Program Start: {0}, Version: {1}, {2}", this.Name, versionStr, version), false);
             this.Text = this.Text + " (" + versionStr + ")";
 
@@ -293,14 +293,14 @@ namespace _Library_
 
         void CreateFolders()
         {
-            Directory.CreateDirectory(@"..\Config");
-            Directory.CreateDirectory(@"..\Result");
-            Directory.CreateDirectory(@"..\Config\AutoTest");
+            Directory.CreateDirectory(AVMP_CONST.CFG_PATH);
+            Directory.CreateDirectory(AVMP_CONST.RESULT_PATH);
+            Directory.CreateDirectory(AVMP_CONST.AUTO_TEST_PATH);
         }
 
         void GetInfoFromFiles()
         {
-            string fileName = @"..\Config\tester.txt";
+            string fileName = AVMP_CONST.TESTER_FILE;
             string curTester = string.Empty;
 
             if (File.Exists(fileName))
@@ -325,7 +325,7 @@ namespace _Library_
 
             cbTester.Text = curTester;
 
-            fileName = @"..\Config\model.txt";
+            fileName = AVMP_CONST.MODEL_FILE;
             string curModel = string.Empty;
 
             if (File.Exists(fileName))
@@ -351,12 +351,12 @@ namespace _Library_
             Load_Fluidics_Test_Data();
             Put_Buttons_On_Panel(fluidicsDict.Keys.ToList(), pnlFluidics);
 
-            CSV_File.WriteClassToCSV_HeaderLeft(typeof(csAutoTestConfig), testConfig, @"..\Config\AutoTest\Default.csv");
+            CSV_File.WriteClassToCSV_HeaderLeft(typeof(csAutoTestConfig), testConfig, AVMP_CONST.AUTO_TEST_PATH + @"\Default.csv");
         }
 
         void Load_Fluidics_Test_Data()
         {
-            string fileName = @"..\Config\fluidics.txt";
+            string fileName = AVMP_CONST.FLUIDICS_FILE;
 
             if (File.Exists(fileName))
             {

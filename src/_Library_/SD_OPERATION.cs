@@ -733,21 +733,21 @@ namespace _Library_
             }
 
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, lotID), sName = trayID, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
-            tryWrite.SetItem(new string[] { "LotID", lotID });
-            tryWrite.SetItem(new string[] { "TrayID", trayID });
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
+            trayWrite.SetItem(new string[] { "LotID", lotID });
+            trayWrite.SetItem(new string[] { "TrayID", trayID });
         }
         public static void UPDATE_TRAY_INSERT_TIME(string path_Result, string lotID, string trayID, DateTime trayInsert)
         {
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, lotID), sName = trayID, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
-            tryWrite.SetItem(new string[] { "Time", "TrayInserted", trayInsert.ToString() });
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
+            trayWrite.SetItem(new string[] { "Time", "TrayInserted", trayInsert.ToString() });
         }
         public static void UPDATE_TRAY_EJECT_TIME(string path_Result, string lotID, string trayID, DateTime trayEject)
         {
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, lotID), sName = trayID, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
-            tryWrite.SetItem(new string[] { "Time", "TrayEjected", trayEject.ToString() });
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
+            trayWrite.SetItem(new string[] { "Time", "TrayEjected", trayEject.ToString() });
         }
         public static void UPDATE_INSPECT_RESULT_SINGLE(string path_Result, string tid, string trayID_Unload, int nUnload_X, int nUnload_Y, bool bWithAnother, bool bTreatInterAsPass)
         {
@@ -755,7 +755,7 @@ namespace _Library_
             if (tgtData == null) return;
 
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, tgtData.MagzID_Load), sName = tgtData.TrayID_Load, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
 
             // WRITE INSPECT RESULT AND TIME
             if (tgtData != null)
@@ -769,11 +769,11 @@ namespace _Library_
                 tgtData.Set_Unload_TrayID(trayID_Unload);
                 tgtData.Set_Unload_Index(nUnload_X, nUnload_Y);
 
-                tryWrite.AppendNode(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y) });
-                tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "InspectResult", result.ToString() });
-                tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "AnotherResult", dinfoResult });
-                tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayID", tgtData.TrayID_Unload });
-                tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayIndex", string.Format("X{0}_Y{1}", tgtData.nUnloader_idx_X, tgtData.nUnloader_idx_Y) });
+                trayWrite.AppendNode(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y) });
+                trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "InspectResult", result.ToString() });
+                trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "AnotherResult", dinfoResult });
+                trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayID", tgtData.TrayID_Unload });
+                trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayIndex", string.Format("X{0}_Y{1}", tgtData.nUnloader_idx_X, tgtData.nUnloader_idx_Y) });
             }
         }
         public static void UPDATE_INSPECT_RESULT_GOOD_QUANTITY(string path_Result, string tid)
@@ -782,18 +782,18 @@ namespace _Library_
             if (tgtData == null) return;
 
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, tgtData.MagzID_Load), sName = tgtData.TrayID_Load, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
 
             // APPEND COUNT
             if (tgtData != null)
             {
-                string item = tryWrite.GetItem(new string[] { "CountInfo", "Out_Good" });
+                string item = trayWrite.GetItem(new string[] { "CountInfo", "Out_Good" });
                 int gQty = int.Parse(item) + 1;
-                tryWrite.SetItem(new string[] { "CountInfo", "Out_Good", gQty.ToString() });
+                trayWrite.SetItem(new string[] { "CountInfo", "Out_Good", gQty.ToString() });
 
-                item = tryWrite.GetItem(new string[] { "CountInfo", "In" });
+                item = trayWrite.GetItem(new string[] { "CountInfo", "In" });
                 int inQty = int.Parse(item) + 1;
-                tryWrite.SetItem(new string[] { "CountInfo", "In", inQty.ToString() });
+                trayWrite.SetItem(new string[] { "CountInfo", "In", inQty.ToString() });
             }
         }
         public static void UPDATE_INSPECT_RESULT_REJECT_QUANTITY(string path_Result, string tid)
@@ -802,18 +802,18 @@ namespace _Library_
             if (tgtData == null) return;
 
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, tgtData.MagzID_Load), sName = tgtData.TrayID_Load, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
 
             // APPEND COUNT
             if (tgtData != null)
             {
-                string item = tryWrite.GetItem(new string[] { "CountInfo", "Out_Reject" });
+                string item = trayWrite.GetItem(new string[] { "CountInfo", "Out_Reject" });
                 int rQty = int.Parse(item) + 1;
-                tryWrite.SetItem(new string[] { "CountInfo", "Out_Reject", rQty.ToString() });
+                trayWrite.SetItem(new string[] { "CountInfo", "Out_Reject", rQty.ToString() });
 
-                item = tryWrite.GetItem(new string[] { "CountInfo", "In" });
+                item = trayWrite.GetItem(new string[] { "CountInfo", "In" });
                 int inQty = int.Parse(item) + 1;
-                tryWrite.SetItem(new string[] { "CountInfo", "In", inQty.ToString() });
+                trayWrite.SetItem(new string[] { "CountInfo", "In", inQty.ToString() });
             }
         }
         public static void UPDATE_INSPECT_RESULT_CAVITY_FAIL_QUANTITY(string path_Result, string tid)
@@ -822,21 +822,21 @@ namespace _Library_
             if (tgtData == null) return;
 
             FileInfo finfo = new FileInfo { sPath = Path.Combine(path_Result, tgtData.MagzID_Load), sName = tgtData.TrayID_Load, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
 
             // APPEND COUNT
             if (tgtData != null)
             {
-                string item = tryWrite.GetItem(new string[] { "CountInfo", "Out_Cavity_Fail" });
+                string item = trayWrite.GetItem(new string[] { "CountInfo", "Out_Cavity_Fail" });
                 int cQty = int.Parse(item) + 1;
-                tryWrite.SetItem(new string[] { "CountInfo", "Out_Cavity_Fail", cQty.ToString() });
+                trayWrite.SetItem(new string[] { "CountInfo", "Out_Cavity_Fail", cQty.ToString() });
             }
         }
 
         public static void UPDATE_INSPECT_RESULT_ALL(string curDir_LotResult, string lotID, string trayID, List<TargetData> tgtdatas, bool bWithAnother, bool bTreatInterAsPass)
         {
             FileInfo finfo = new FileInfo { sPath = curDir_LotResult, sName = trayID, sExtension = ".xml" };
-            GLB_XML tryWrite = new GLB_XML(finfo, "TrayResult");
+            GLB_XML trayWrite = new GLB_XML(finfo, "TrayResult");
 
             // Indexing
             int nInCount = 0, nOutCount_Good = 0, nOutCount_Reject = 0;
@@ -851,10 +851,10 @@ namespace _Library_
                     int nUnloader_idx_X = tgtdatas[i].nUnloader_idx_X;
                     int nUnloader_idx_Y = tgtdatas[i].nUnloader_idx_Y;
 
-                    tryWrite.AppendNode(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y) });
-                    tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "InspectResult", result.ToString() });
-                    tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayID", tgtdatas[i].TrayID_Unload });
-                    tryWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayIndex", string.Format("X{0}_Y{1}", nUnloader_idx_X, nUnloader_idx_Y) });
+                    trayWrite.AppendNode(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y) });
+                    trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "InspectResult", result.ToString() });
+                    trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayID", tgtdatas[i].TrayID_Unload });
+                    trayWrite.AppendElement(new string[] { "IndexInfo", string.Format("X{0}_Y{1}", nLoader_idx_X, nLoader_idx_Y), "UnloadTrayIndex", string.Format("X{0}_Y{1}", nUnloader_idx_X, nUnloader_idx_Y) });
 
                     if (result == true) nOutCount_Good++;
                     else nOutCount_Reject++;
@@ -863,9 +863,9 @@ namespace _Library_
             }
 
             // COUNT
-            tryWrite.SetItem(new string[] { "CountInfo", "In", nInCount.ToString() });
-            tryWrite.SetItem(new string[] { "CountInfo", "Out_Good", nOutCount_Good.ToString() });
-            tryWrite.SetItem(new string[] { "CountInfo", "Out_Reject", nOutCount_Reject.ToString() });
+            trayWrite.SetItem(new string[] { "CountInfo", "In", nInCount.ToString() });
+            trayWrite.SetItem(new string[] { "CountInfo", "Out_Good", nOutCount_Good.ToString() });
+            trayWrite.SetItem(new string[] { "CountInfo", "Out_Reject", nOutCount_Reject.ToString() });
         }
         public static void PRINT_LOG(string tid)
         {

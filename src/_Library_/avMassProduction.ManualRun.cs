@@ -713,7 +713,7 @@ namespace _Library_
             btn.Enabled = false;
         }
 
-        private void EnableSetDisableTraceBar(TrackBar bar, int value)
+        private void EnableSetDisableTrackBar(TrackBar bar, int value)
         {
             bar.Enabled = true;
             bar.Value = value;
